@@ -27,7 +27,7 @@ public class Raycast : MonoBehaviour {
 			moveThis.transform.position = hit.point;
 			if (CF2Input.GetMouseButton(0)){
 				if( cooldown > 0 ){ return;}
-				Object.Instantiate(createThis[0], moveThis.transform.position, moveThis.transform.rotation);
+				Object.Instantiate(createThis[selected], moveThis.transform.position, moveThis.transform.rotation);
 				Object.Instantiate(explosion, moveThis.transform.position, moveThis.transform.rotation);
 				// Allows at most one spawn pair per 0.1 seconds while the button is held.
 				cooldown = 0.1f;
