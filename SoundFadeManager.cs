@@ -1,12 +1,6 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using UnityEngine;
-using UnityEngine.Advertisements;
-using UnityEngine.UI;
-using Debug = UnityEngine.Debug;
-using Random = UnityEngine.Random;
 
 public class SoundFadeManager : MonoBehaviour
 {

@@ -3,11 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-namespace UnityEngine.Advertisements { }
-namespace UnityEngine.UI { }
 namespace UnityEngine {
-	public class Debug { }
-	public class Random { }
 	public class Object {
 		public static List<Object> scene = new();
 		public string name;
