@@ -18,8 +18,8 @@ public class Raycast : MonoBehaviour {
 	public virtual void Update () {
 		// Counts down by frame time and stops once at or below zero, so it can end slightly
 		// negative.
-		if( cooldown <= 0 ) { cooldown = cooldown; }else { cooldown = cooldown-Time.deltaTime; }
-		if( changeCooldown <= 0 ) { changeCooldown = changeCooldown; }else { changeCooldown = changeCooldown-Time.deltaTime; }
+		if( cooldown > 0 ) { cooldown = cooldown-Time.deltaTime; }
+		if( changeCooldown > 0 ) { changeCooldown = changeCooldown-Time.deltaTime; }
 
 
 		Ray ray = Camera.main.ScreenPointToRay(CF2Input.mousePosition);
